@@ -74,7 +74,7 @@ public class ChannelTests
         channel.Init(5, []);
         Assert.All(channel.ChannelUserDatas.Take(2), d => Assert.Equal(UserStatusEnums.Online, d.User!.Status));
 
-        channel.Init(5, [9, 3]);
+        channel.Init(5, [9]);
 
         Assert.Equal(UserStatusEnums.Online, channel.ChannelUserDatas[0].User!.Status);
         Assert.Equal(UserStatusEnums.Offline, channel.ChannelUserDatas[1].User!.Status);
