@@ -12,13 +12,13 @@ namespace ELDELIA.Blazor.Components.Models
         public string? CurrentPassword { get; set; }
 
         [Required(ErrorMessageResourceName = "Required", ErrorMessageResourceType = typeof(ValidationAttributeResx))]
-        [StringLength(30, ErrorMessageResourceName = "StringLengthMinMax", ErrorMessageResourceType = typeof(ValidationAttributeResx))]
+        [StringLength(30, MinimumLength = 6, ErrorMessageResourceName = "StringLengthMinMax", ErrorMessageResourceType = typeof(ValidationAttributeResx))]
         [DataType(DataType.Password)]
         [Display(Name = "Password", ResourceType = typeof(ChangePasswordModelResx))]
         public virtual string? Password { get; set; }
 
         [Required(ErrorMessageResourceName = "Required", ErrorMessageResourceType = typeof(ValidationAttributeResx))]
-        [StringLength(30, ErrorMessageResourceName = "StringLengthMinMax", ErrorMessageResourceType = typeof(ValidationAttributeResx))]
+        [StringLength(30, MinimumLength = 6, ErrorMessageResourceName = "StringLengthMinMax", ErrorMessageResourceType = typeof(ValidationAttributeResx))]
         [Compare("Password", ErrorMessageResourceName = "Compare", ErrorMessageResourceType = typeof(ValidationAttributeResx))]
         [DataType(DataType.Password)]
         [Display(Name = "PasswordConfirm", ResourceType = typeof(ChangePasswordModelResx))]

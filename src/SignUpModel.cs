@@ -29,7 +29,7 @@ namespace ELDELIA.Blazor.Components.Models
         }
 
         [Required(ErrorMessageResourceType = typeof(ValidationAttributeResx), ErrorMessageResourceName = nameof(ValidationAttributeResx.Required))]
-        [StringLength(30, ErrorMessageResourceType = typeof(ValidationAttributeResx), ErrorMessageResourceName = nameof(ValidationAttributeResx.StringLengthMinMax))]
+        [StringLength(30, MinimumLength = 6, ErrorMessageResourceType = typeof(ValidationAttributeResx), ErrorMessageResourceName = nameof(ValidationAttributeResx.StringLengthMinMax))]
         [DataType(DataType.Password)]
         [Display(Name = "Password", ResourceType = typeof(SignUpModelResx))]
         public string Password { get; set; }

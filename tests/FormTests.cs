@@ -25,7 +25,7 @@ public class FormTests
     }
 
     [Fact]
-    public void SignUpNeedsTermsValidEmailAndShortPassword()
+    public void SignUpNeedsTermsValidEmailAndPasswordLength()
     {
         var model = new SignUpModel { Email = " bob @x.test ", Username = "bob", Password = "secret" };
 
@@ -35,18 +35,21 @@ public class FormTests
         model.Terms = true;
         model.Email = "bob";
         model.Password = new string('p', 31);
-        Assert.Equal(["The E-mail field is not a valid e-mail address.", "The Password field must be between 0 and 30 characters long."], Validate(model));
+        Assert.Equal(["The E-mail field is not a valid e-mail address.", "The Password field must be between 6 and 30 characters long."], Validate(model));
+        model.Email = "bob@x.test";
+        model.Password = "p";
+        Assert.Equal(["The Password field must be between 6 and 30 characters long."], Validate(model));
     }
 
     [Fact]
     public void PasswordFormsNeedAMatchingConfirmation()
     {
         Assert.Equal(["The Confirm new password field and the New password field do not match."],
-            Validate(new ChangePasswordModel { CurrentPassword = "old", Password = "new1", PasswordConfirm = "new2" }));
-        Assert.Equal(["The Password field must be between 0 and 30 characters long.", "The Confirm password field must be between 0 and 30 characters long."],
+            Validate(new ChangePasswordModel { CurrentPassword = "old", Password = "newpass1", PasswordConfirm = "newpass2" }));
+        Assert.Equal(["The Password field must be between 6 and 30 characters long.", "The Confirm password field must be between 6 and 30 characters long."],
             Validate(new PasswordModel { Password = new string('p', 31), PasswordConfirm = new string('p', 31) }));
         Assert.Equal(["The Token field is required.", "The Confirm password field and the Password field do not match."],
-            Validate(new ForgotPasswordResetModel { Email = "a@x.test", Password = "new1", PasswordConfirm = "new2" }));
+            Validate(new ForgotPasswordResetModel { Email = "a@x.test", Password = "newpass1", PasswordConfirm = "newpass2" }));
     }
 
     [Fact]
